@@ -89,8 +89,7 @@ namespace LorroMex.Layout
             int maxObjectHeight = (fieldSize.Height - borderSizeForRows) / numRows;
             // With maximize set to true the object is scaled up as well as down, to the largest
             // size that fits the cell.
-            FmSize size = FmScaling.FitSize(initialObjectSize, new FmSize(maxObjectWidth, maxObjectHeight), 0, true);
-            return size;
+            return FmScaling.FitSize(initialObjectSize, new FmSize(maxObjectWidth, maxObjectHeight), 0, true);
         }
 
         private static int GetNumColumns(int numObjects, int numRows)
@@ -102,9 +101,7 @@ namespace LorroMex.Layout
                 return 0;
             }
 
-            int numColumns = (int)Math.Ceiling(((double)numObjects) / ((double)numRows));
-
-            return numColumns;
+            return (int)Math.Ceiling((double)numObjects / numRows);
         }
 
         /// <summary>

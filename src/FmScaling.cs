@@ -29,7 +29,7 @@ namespace LorroMex.Layout
             // infinity or NaN.
             if (originalSize.Width > maxWidth || maximize)
             {
-                scaling = ((double)maxWidth) / ((double)originalSize.Width);
+                scaling = (double)maxWidth / originalSize.Width;
                 size.Width = maxWidth;
                 // The height follows the same factor to keep proportions; the cast truncates, so
                 // 150 * 0.5 = 75 and 151 * 0.5 = 75.
@@ -39,7 +39,7 @@ namespace LorroMex.Layout
             // both dimensions from the current size, so the result fits within both limits.
             if (size.Height > maxHeight)
             {
-                scaling = ((double)maxHeight) / ((double)size.Height);
+                scaling = (double)maxHeight / size.Height;
                 size.Width = (int)(scaling * size.Width);
                 size.Height = maxHeight;
             }
@@ -94,8 +94,7 @@ namespace LorroMex.Layout
             int diffToMiddleX = (availableRect.Width - normedCircleSize.Width) / 2;
             // Integer halving leaves an odd leftover pixel on the right or bottom side.
             int diffToMiddleY = (availableRect.Height - normedCircleSize.Height) / 2;
-            FmRectangle bounds = new FmRectangle(availableRect.Left + diffToMiddleX, availableRect.Top + diffToMiddleY, normedCircleSize.Width, normedCircleSize.Height);
-            return bounds;
+            return new FmRectangle(availableRect.Left + diffToMiddleX, availableRect.Top + diffToMiddleY, normedCircleSize.Width, normedCircleSize.Height);
         }
     }
 }
