@@ -25,8 +25,8 @@ namespace LorroMex.Layout
         {
             // Only Height (the row count) is returned; the column count is kept alongside it but
             // never read. If numObjects is zero or negative the loop never runs and 0 is returned.
-            FmSize biggestNumCircleCombination = new FmSize(0, 0);
-            FmSize biggestObjectSize = new FmSize(0, 0);
+            FmSize biggestNumCircleCombination = FmSize.Empty;
+            FmSize biggestObjectSize = FmSize.Empty;
             for (int i = 1; i <= numObjects; i++)
             {
                 FmSize objectSize = ComputeObjektSize(initialObjectSize, fieldSize, numObjects, i, borderWidth);
@@ -76,7 +76,7 @@ namespace LorroMex.Layout
         {
             if (numRows <= 0 || numColumns <= 0)
             {
-                return new FmSize(0, 0);
+                return FmSize.Empty;
             }
             // Borders are counted on both outer edges as well as between objects, so n rows need
             // n+1 borders. SetObjectPositions counts only the n-1 inner gaps, so the placed grid
