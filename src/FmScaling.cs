@@ -64,30 +64,30 @@ namespace LorroMex.Layout
             int horMinBorderInPixel = availableRect.Width * minHorBorderInPercent / 100;
             int vertMinBorderInPixel = availableRect.Height * minVertBorderInPercent / 100;
 
-            int availRectPlusBorders = availableRect.Width - horMinBorderInPixel * 2;
-            int availRectPlusbordersVert = availableRect.Height - vertMinBorderInPixel * 2;
+            int availWidthMinusBorders = availableRect.Width - horMinBorderInPixel * 2;
+            int availHeightMinusBorders = availableRect.Height - vertMinBorderInPixel * 2;
             // The minimum is applied before the maximum, so when the two conflict the maximum
             // wins. An empty minSize or maxSize disables that clamp.
             if (minSize != FmSize.Empty)
             {
                 // The minimum may push the size past the available area; the centring below then
                 // yields a negative offset and the result overhangs the rectangle.
-                availRectPlusBorders = Math.Max(availRectPlusBorders, minSize.Width);
-                availRectPlusbordersVert = Math.Max(availRectPlusbordersVert, minSize.Height);
+                availWidthMinusBorders = Math.Max(availWidthMinusBorders, minSize.Width);
+                availHeightMinusBorders = Math.Max(availHeightMinusBorders, minSize.Height);
             }
             if (maxSize != FmSize.Empty)
             {
-                availRectPlusBorders = Math.Min(availRectPlusBorders, maxSize.Width);
-                availRectPlusbordersVert = Math.Min(availRectPlusbordersVert, maxSize.Height);
+                availWidthMinusBorders = Math.Min(availWidthMinusBorders, maxSize.Width);
+                availHeightMinusBorders = Math.Min(availHeightMinusBorders, maxSize.Height);
             }
 
             // before resizing each circle to a normed size, we fit it with minimum space between another. in this way we can prevent a squeezed view.
-            FmSize normedCircleSize = new FmSize(availRectPlusBorders, availRectPlusbordersVert);
+            FmSize normedCircleSize = new FmSize(availWidthMinusBorders, availHeightMinusBorders);
             // Without proportional the clamped area is returned as is, ignoring the shape of
             // originalSize.
             if (proportional)
             {
-                normedCircleSize = FitSize(originalSize, new FmSize(availRectPlusBorders, availRectPlusbordersVert), 0, true);
+                normedCircleSize = FitSize(originalSize, new FmSize(availWidthMinusBorders, availHeightMinusBorders), 0, true);
             }
 
             // next align in the middle of the available rectangle
