@@ -1,4 +1,3 @@
-
 namespace LorroMex.Layout.Example
 {
     /// <summary>
